@@ -69,7 +69,7 @@ namespace EVE.Net.Character
             public float cost { get; set; }
             public int teamID { get; set; }
             public int licensedRuns { get; set; }
-            public int probability { get; set; }
+            public float probability { get; set; }
             public long productTypeID { get; set; }
             public string productTypeName { get; set; }
             public int status { get; set; }
