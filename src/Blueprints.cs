@@ -19,10 +19,9 @@ namespace EVE.Net.Character
         }
         public override bool Query()
         {
-            APIReader r = new APIReader();
             // The same query string is sent for both key kinds; only the endpoint chosen by Uri
             // changes.
-            return r.Query(Uri, this, "keyID={0}&vCode={1}&characterID={2}", keyID, vCode, actorID);
+            return new APIReader().Query(Uri, this, "keyID={0}&vCode={1}&characterID={2}", keyID, vCode, actorID);
         }
         /// <summary>
         /// A corporation key selects the corporation endpoint, any other key the character

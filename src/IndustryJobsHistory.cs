@@ -19,10 +19,9 @@ namespace EVE.Net.Character
         }
         public override bool Query()
         {
-            APIReader r = new APIReader();
             // The query always passes the actor as characterID, even when a corporation key picks
             // the corporation endpoint.
-            return r.Query(Uri, this, "keyID={0}&vCode={1}&characterID={2}", keyID, vCode, actorID);
+            return new APIReader().Query(Uri, this, "keyID={0}&vCode={1}&characterID={2}", keyID, vCode, actorID);
         }
         /// <summary>
         /// The endpoint follows the key: corporation keys read the corporation history, others the
